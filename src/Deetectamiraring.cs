@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Deetectamiraring : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+		
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	/// <summary>
+	/// Looking at this spot ends phase 2 early; the timer is not reset here.
+	/// </summary>
+	void OnTriggerEnter(Collider Coll) {
+		
+		if (Coll.gameObject.tag=="DondeMiro" && PlayerPrefs.GetInt("Fase")==2){
+			PlayerPrefs.SetInt("Fase",3);		
+			}			
+		}
+	
+}
