@@ -24,9 +24,9 @@ public class Archivador : MonoBehaviour {
 
 
 	void OnMouseDown(){
-		// The touch icon on this object is destroyed on the first tap, so it must exist then.
+		// The touch icon set in TouchIcon is destroyed on the first tap, so it must exist then.
 		anim.SetBool("Abierto",true);
-		GetComponent<IconoToca>().Des();
+		TouchIcon.Des();
 	}
 
 	public void Caso1(){
