@@ -432,7 +432,7 @@ public class JobTests {
 		Assert.False(tele.GetBool("On"));
 		Juega(2);
 		Assert.Equal(1, PlayerPrefs.GetInt("Luces"));
-		Juega(1);
+		Juega(2);
 		Assert.All(luces, luz => Assert.True(luz.GetComponent<Light>().enabled));
 		Assert.True(tele.GetBool("On"));
 		Assert.Single(gestion.GetComponent<AudioSource>().played);
