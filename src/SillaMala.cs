@@ -20,9 +20,8 @@ public class SillaMala : MonoBehaviour
     	}
     }
     public void OnTriggerEnter(Collider Coll){
-    	var aq = true;
     	// Flies only once armed and when a collider tagged "DondeMiro" enters the trigger.
-    	if (Coll.gameObject.tag == "DondeMiro" && Nerviosa == aq){
+    	if (Coll.gameObject.tag == "DondeMiro" && Nerviosa == true){
     		anim.SetBool("Vuela",true);
     	}
     }
