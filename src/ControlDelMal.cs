@@ -67,9 +67,6 @@ public class ControlDelMal : MonoBehaviour {
 		if (PlayerPrefs.GetInt("Fase")==5 && Tiempo==14){		
 			Tiempo=0;
 			T=0;
-
-			Tiempo=0;
-			T=0;
 			PlayerPrefs.SetInt("Tiempo",Tiempo);
 			PlayerPrefs.SetInt("Fase",6);
 			StartCoroutine(AbreOjosRetardo());
