@@ -23,7 +23,7 @@ public class OjosRojos : MonoBehaviour {
 	/// </summary>
 	public OjosRojos(){
 
-			PuedoGlass=true;;
+			PuedoGlass=true;
 		}
 		
 
