@@ -209,8 +209,11 @@ public class JobTests {
 
 		detector2.SendMessage("OnTriggerEnter", Objeto("Otro", typeof(Collider)).GetComponent<Collider>());
 		Assert.Equal(2, PlayerPrefs.GetInt("Fase"));
+		PlayerPrefs.SetInt("Ojo", 0);
 		detector2.SendMessage("OnTriggerEnter", gaze);
 		Assert.Equal(3, PlayerPrefs.GetInt("Fase"));
+		Juega(1.3f);
+		Assert.Equal(1, PlayerPrefs.GetInt("Ojo"));
 		detector3.SendMessage("OnTriggerStay", gaze);
 		Juega(0.1f);
 		Assert.Equal(4, PlayerPrefs.GetInt("Fase"));

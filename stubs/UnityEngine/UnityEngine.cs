@@ -13,6 +13,10 @@ namespace UnityEngine {
 		public static void Destroy(Object obj, float t){
 			Host.Destroying.Add((obj, Host.Now + t));
 		}
+
+		public static T FindObjectOfType<T>() where T : Object {
+			return Host.Scene.SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+		}
 	}
 
 	public class GameObject : Object {
